@@ -56,10 +56,11 @@ public static class Debug { public static void Log(object message) => Console.Wr
 
 public class WWW
 {
+    static HttpClient client = new();
     public string text, error;
     public WWW(string url)
     {
-        try { text = new HttpClient().GetStringAsync(url).Result; }
+        try { text = client.GetStringAsync(url).Result; }
         catch (AggregateException e) { error = e.InnerException.Message; }
     }
 }
