@@ -12,6 +12,7 @@ public class Object { public string name; public override string ToString() => n
 public class Sprite : Object { }
 public class AudioClip : Object { }
 public struct Color { }
+
 public class GameObject : Object
 {
     public T AddComponent<T>() where T : Component, new()
